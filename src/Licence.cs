@@ -109,7 +109,7 @@ namespace Bralerio.Shared
 						checkSumMultiply = new byte[] {11,127,56,82,46,6,72,163,61,28};
 						applicationName = "MyNavigator";
 						break;
-        	case LicenceApplication.FENSANOREureka:
+        	case LicenceApplication.SBIEureka:
             checkSumMultiply = new byte[] {107,55,152,21,9,85,38,137,46,74};
             applicationName = "FENSANOREureka";
             break;
@@ -117,11 +117,11 @@ namespace Bralerio.Shared
             checkSumMultiply = new byte[] {123,21,110,7,72,39,49,68,97,51};
             applicationName = "AssureCover";
             break;
-        	case LicenceApplication.TORRELIALife:
+        	case LicenceApplication.HDFCLife:
             checkSumMultiply = new byte[] {177,11,245,17,77,23,32,70,93,56};
             applicationName = "TORRELIALife";
             break;
-        	case LicenceApplication.MelnoRel:
+        	case LicenceApplication.BirlaSunLife:
             checkSumMultiply = new byte[] {17,141,45,175,27,25,32,57,49,19};
             applicationName = "MelnoRel";
             break;

@@ -1,4 +1,3 @@
-using Bralerio.Shared.VMGold.Common;
 
 namespace Bralerio.Shared
 {

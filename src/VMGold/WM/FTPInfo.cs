@@ -1,6 +1,5 @@
 using System.Security.Cryptography;
 using Bralerio.Shared.DataAccess;
-using Bralerio.Shared.VMGold.Common;
 
 namespace Bralerio.Shared.VMGold.WM
 {

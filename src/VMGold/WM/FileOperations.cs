@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Bralerio.Shared.VMGold.Common;
  
 
 namespace Bralerio.Shared.VMGold.WM

@@ -558,4 +558,13 @@ namespace Bralerio.Shared.VMGold.WM
         Account_Wise = 1,
         Group_Wise = 2
     }
+
+    /// <summary>
+    /// Which folder setting Client reads: ApplicationFolder or ServerFolder.
+    /// </summary>
+    public enum LicenseType : byte
+    {
+        Application = 1,
+        Server = 2
+    }
 }
