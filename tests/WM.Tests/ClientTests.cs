@@ -17,7 +17,7 @@ namespace WM.Tests
             Assert.Equal("/opt/wm/app/Reports/", client.GetReportsPath(LicenseType.Application));
             Assert.Equal("/srv/wm/Reports/", client.GetReportsPath(LicenseType.Server));
             Assert.Equal("/opt/wm/app/", client.GetApplicationPath());
-            Assert.Null(client.GetConfigFilePath());
+            Assert.Equal("Config", client.GetConfigFilePath());
             Assert.Equal(publicFolder + "\\Reports\\", client.GetReportsPathPublicFolder(LicenseType.Server));
             Assert.Equal(publicFolder + "\\Documents", client.GetDocumentsPath(LicenseType.Application));
             Assert.Equal(publicFolder + "\\Documents", client.GetDocumentsPath(LicenseType.Server));

@@ -1,8 +1,11 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.IO;
 using Bralerio.Shared;
 using Bralerio.Shared.DataAccess;
 using Bralerio.Shared.VMGold.WM;
+using Microsoft.Win32;
 using Xunit;
 
 namespace WM.Tests
@@ -101,6 +104,74 @@ namespace WM.Tests
                 Assert.Equal("", info.RemoteUser);
                 Assert.Equal("", info.RemotePassword);
             }
+        }
+
+        private static void WriteDataConfig(string dataSourceKey)
+        {
+            Security security = new Security();
+            Directory.CreateDirectory("Config");
+            File.WriteAllText(Path.Combine("Config", "Dataconfig.xml"),
+                "<DataSet><DataConfig><DataSourceKey>OTHER</DataSourceKey><UserID>x</UserID><Password>x</Password></DataConfig>" +
+                "<DataConfig><DataSourceKey>" + dataSourceKey + "</DataSourceKey><UserID>" + security.Encrypt64("DWTIPL", "wgadmin") +
+                "</UserID><Password>" + security.Encrypt64("DWTIPL", "wgsecret~dbsecret") + "</Password></DataConfig></DataSet>");
+        }
+
+        [Fact]
+        public void DatabaseCredentialsComeFromTheWmagicRow()
+        {
+            WriteDataConfig("WMAGIC");
+            string dbPassword = "", workgroupUser = "", workgroupPassword = "";
+            Assert.Equal("wgadmin", CommonLibrary.GetDatabasePassword(ref dbPassword, ref workgroupUser, ref workgroupPassword));
+            Assert.Equal("dbsecret", dbPassword);
+            Assert.Equal("wgadmin", workgroupUser);
+            Assert.Equal("wgsecret", workgroupPassword);
+
+            Assert.Equal("Provider=Microsoft.Jet.OLEDB.4.0; Jet OLEDB:System Database = /data/system.mdw; Data Source=/data/wm.mdb" +
+                         ";Jet OLEDB:Database Password=dbsecret;User ID=wgadmin; password=wgsecret",
+                         CommonLibrary.BuildConnectionString("/data/system.mdw", "/data/wm.mdb", true));
+            Assert.Contains(";Jet OLEDB:Database Password=;User ID=wgadmin; password=wgsecret",
+                            CommonLibrary.BuildConnectionString("/data/system.mdw", "/data/wm.mdb", false));
+        }
+
+        [Fact]
+        public void WithoutAWmagicRowTheCredentialsAreLeftAlone()
+        {
+            WriteDataConfig("WMAGIC2");
+            string dbPassword = "db", workgroupUser = "user", workgroupPassword = "wg";
+            Assert.Equal("", CommonLibrary.GetDatabasePassword(ref dbPassword, ref workgroupUser, ref workgroupPassword));
+            Assert.Equal(new string[] { "db", "user", "wg" }, new string[] { dbPassword, workgroupUser, workgroupPassword });
+        }
+
+        [Fact]
+        public void VersionAndRegistryValuesAreReadFromTheRegistry()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\WM.Tests", false);
+            Assert.Equal("1.0.0.0", CommonLibrary.GetApplicationVersion());
+            Assert.Equal("", RegistryFunctions.GetRegistryKeyValue(@"SOFTWARE\WM.Tests", "Edition"));
+
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\WM.Tests"))
+            {
+                key.SetValue("HotFix", "3");
+                key.SetValue("Edition", "Pro");
+            }
+            Assert.Equal("1.0.0.3", CommonLibrary.GetApplicationVersion());
+            Assert.Equal("Pro", RegistryFunctions.GetRegistryKeyValue(@"SOFTWARE\WM.Tests", "Edition"));
+            Assert.Equal("", RegistryFunctions.GetRegistryKeyValue(@"SOFTWARE\WM.Tests", "Missing"));
+        }
+
+        [Fact]
+        public void AnImageIsLoadedWithItsSize()
+        {
+            string file = Path.Combine(TestFolder.Create(), "logo.png");
+            using (Bitmap bitmap = new Bitmap(3, 2))
+            {
+                bitmap.Save(file);
+            }
+            using (Image image = CommonLibrary.LoadImage(file))
+            {
+                Assert.Equal(new Size(3, 2), image.Size);
+            }
+            Assert.Null(CommonLibrary.LoadImage(file + ".missing"));
         }
     }
 }
