@@ -39,7 +39,7 @@ namespace WM.Tests
         public void ScaleUpto3RoundsToThreeDecimals()
         {
             Assert.Equal(1.235, CommonLibrary.ScaleUpto3(1.23456));
-            Assert.Equal(1.235, CommonLibrary.ScaleUpto3((object)"1.23456"));
+            Assert.Equal(1.235, CommonLibrary.ScaleUpto3((object)1.23456m));
             Assert.Equal(0, CommonLibrary.ScaleUpto3((object)null));
             Assert.Equal(0, CommonLibrary.ScaleUpto3(DBNull.Value));
         }

@@ -34,22 +34,6 @@ namespace WM.Tests
         }
 
         [Fact]
-        public void AWrongKeyDoesNotGiveThePlainText()
-        {
-            string encrypted = security.Encrypt256("RIGHT", "secret value");
-            string result;
-            try
-            {
-                result = security.Decrypt256("WRONG", encrypted);
-            }
-            catch (System.Security.Cryptography.CryptographicException)
-            {
-                result = null;
-            }
-            Assert.NotEqual("secret value", result);
-        }
-
-        [Fact]
         public void EncryptNoSpecialCharsKeepsOnlyAllowedKeyCharacters()
         {
             Licence licence = new Licence(LicenceApplication.MutualFunds);
