@@ -27,7 +27,7 @@ namespace System.Data.OleDb
     {
         private string dataSource;
         private ConnectionState state = ConnectionState.Closed;
-        // Each sheet's name and its rows, in the workbook's order.
+        // Each sheet's name and its rows, in the workbook's order; an empty cell holds DBNull.
         internal List<KeyValuePair<string, List<object[]>>> Sheets = new List<KeyValuePair<string, List<object[]>>>();
 
         internal OleDbConnection(string connectionString)
@@ -56,7 +56,7 @@ namespace System.Data.OleDb
                         {
                             object[] values = new object[reader.FieldCount];
                             for (int i = 0; i < values.Length; i++)
-                                values[i] = reader.GetValue(i);
+                                values[i] = reader.GetValue(i) ?? DBNull.Value;
                             rows.Add(values);
                         }
                         Sheets.Add(new KeyValuePair<string, List<object[]>>(reader.Name, rows));
@@ -133,17 +133,11 @@ namespace System.Data.OleDb
                 for (int i = 0; i < header.Length; i++)
                 {
                     // Jet names a column without a heading F1, F2 and so on.
-                    dataTable.Columns.Add(header[i] == null ? "F" + (i + 1) : header[i].ToString(), typeof(object));
+                    dataTable.Columns.Add(header[i] == DBNull.Value ? "F" + (i + 1) : header[i].ToString(), typeof(object));
                 }
                 for (int r = 1; r < sheet.Value.Count; r++)
                 {
-                    object[] values = sheet.Value[r];
-                    for (int i = 0; i < values.Length; i++)
-                    {
-                        if (values[i] == null)
-                            values[i] = DBNull.Value;
-                    }
-                    dataTable.Rows.Add(values);
+                    dataTable.Rows.Add(sheet.Value[r]);
                 }
                 return sheet.Value.Count - 1;
             }
