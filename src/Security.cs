@@ -405,7 +405,7 @@ namespace Bralerio.Shared
       try
       {
         inputStream = OpenFile(fileNameInput, FileMode.Open, FileAccess.Read);
-        outputStream = OpenFile(fileNameOutput, FileMode.OpenOrCreate, FileAccess.Write);
+        outputStream = OpenFile(fileNameOutput, FileMode.Create, FileAccess.Write);
         memoryStream = EncryptStream256(strKey, inputStream);
         memoryStream.WriteTo(outputStream);
       }
@@ -432,7 +432,7 @@ namespace Bralerio.Shared
       try
       {
         inputStream = OpenFile(fileNameInput, FileMode.Open, FileAccess.Read);
-        outputStream = OpenFile(fileNameOutput, FileMode.OpenOrCreate, FileAccess.Write);
+        outputStream = OpenFile(fileNameOutput, FileMode.Create, FileAccess.Write);
         memoryStream = DecryptStream256(strKey, inputStream);
         memoryStream.WriteTo(outputStream);
       }

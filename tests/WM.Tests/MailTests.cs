@@ -73,6 +73,7 @@ namespace WM.Tests
                 Assert.True(session.Wait(20000));
                 string mail = session.Result;
 
+                Assert.Contains("STARTTLS", mail);
                 Assert.Matches("MAIL FROM: ?<reports@agency.test>", mail);
                 Assert.Matches("RCPT TO: ?<client@agency.test>", mail);
                 Assert.Contains("Subject: Monthly statement", mail);

@@ -56,6 +56,12 @@ namespace WM.Tests
             Assert.NotEqual(text, File.ReadAllText(encrypted));
             security.DecryptFile256("FILEKEY", encrypted, decrypted);
             Assert.Equal(text, File.ReadAllText(decrypted));
+
+            // A shorter text written over the same, longer files replaces them whole.
+            File.WriteAllText(plain, "short");
+            security.EncryptFile256("FILEKEY", plain, encrypted);
+            security.DecryptFile256("FILEKEY", encrypted, decrypted);
+            Assert.Equal("short", File.ReadAllText(decrypted));
         }
 
         [Fact]

@@ -611,9 +611,10 @@ namespace Bralerio.Shared.VMGold.WM
 
                 email = new MailMessage();
 
-                // These CDO fields turn on basic SMTP authentication (value 1) and supply the port
-                // and the credentials.
+                // These CDO fields turn on basic SMTP authentication (value 1) over SSL and supply
+                // the port and the credentials.
                 email.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", "1");
+                email.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpusessl", "true");
                 email.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpserverport", smtpPort);
 
                 email.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", userId);

@@ -100,11 +100,14 @@ namespace Bralerio.Shared.VMGold.WM
         }
 
         /// <summary>
-        /// A month outside 1 to 12 always gives false. February allows day 29 only in leap years.
+        /// A day below 1 or a month outside 1 to 12 always gives false. February allows day 29
+        /// only in leap years.
         /// </summary>
         public static bool IsDayExistInMonth(int day, int month, int year)
         {
             bool exist = false;
+
+            if (day < 1) return exist;
 
             switch (month)
             {

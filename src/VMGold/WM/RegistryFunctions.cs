@@ -16,9 +16,8 @@ namespace Bralerio.Shared.VMGold.WM
             string registryKeyValue = "";
             try
             {
-                // The key is opened writable, so the caller needs write access to this HKLM path
-                // even though the value is only read; without it, access is denied.
-                hkmKey = Registry.LocalMachine.OpenSubKey(registryPath, true);
+                // The key is opened read-only, so read access to this HKLM path is enough.
+                hkmKey = Registry.LocalMachine.OpenSubKey(registryPath, false);
                 if (hkmKey != null)
                 {
                     registryKeyValue = Convert.ToString(hkmKey.GetValue(registryKeyName));
