@@ -30,7 +30,7 @@ namespace Bralerio.Shared.VMGold.WM
             string sql;
             OleDbConnection objConn = null;
             OleDbDataAdapter objAdapter = null;
-            DataSet dtExcelData = null;
+            DataSet dsExcelData = null;
             int j = 0;
             OleDbCommand objCmd = null;
 
@@ -63,14 +63,14 @@ namespace Bralerio.Shared.VMGold.WM
 
                         // The DataSet is created lazily, so a workbook with no named tables yields
                         // null rather than an empty set.
-                        if (dtExcelData == null)
+                        if (dsExcelData == null)
                         {
-                            dtExcelData = new DataSet();
+                            dsExcelData = new DataSet();
                         }
                         // j counts only the tables added, so the table index matches the one just
                         // added even when rows were skipped.
-                        dtExcelData.Tables.Add(new DataTable());
-                        objAdapter.Fill(dtExcelData.Tables[j]);
+                        dsExcelData.Tables.Add(new DataTable());
+                        objAdapter.Fill(dsExcelData.Tables[j]);
 
                         j++;
                     }
@@ -98,7 +98,7 @@ namespace Bralerio.Shared.VMGold.WM
 
             }
 
-            return dtExcelData;
+            return dsExcelData;
         }
 
         #endregion

@@ -65,7 +65,7 @@ namespace Bralerio.Shared.VMGold.WM
 
                 if (xnodereturn != null)
                 {
-                    returnValue = xnodereturn.Attributes["value"].Value.ToString();
+                    returnValue = xnodereturn.Attributes["value"].Value;
                 }
 
             }
